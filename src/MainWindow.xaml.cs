@@ -12,8 +12,8 @@ namespace XRTE_scroll_on_touch
     public partial class MainWindow : Window
     {
         /// <summary>
-        /// double.MinValue marks "no touch seen yet". A real touch position would not reach it, so
-        /// the first TouchMove can be told apart from later ones.
+        /// double.MinValue marks "no touch seen yet" in this gesture. A real touch position would
+        /// not reach it, so the first TouchMove can be told apart from later ones.
         /// </summary>
         double prevPos = double.MinValue;
 
@@ -108,6 +108,15 @@ Nam sapien mauris, hendrerit ac dictum vitae, gravida at nisi.Duis vitae urna ip
         }
 
         /// <summary>
+        /// Starts each touch gesture afresh, so its first TouchMove only records the position
+        /// instead of being compared with the last point of the gesture before.
+        /// </summary>
+        private void Xrte1_PreviewTouchDown(object sender, TouchEventArgs e)
+        {
+            prevPos = double.MinValue;
+        }
+
+        /// <summary>
         /// Scrolls the editor by touch. Each move event compares the finger's current Y with the
         /// previous one and steps the vertical scroll bar by one SmallChange, up or down.
         /// </summary>
@@ -122,32 +131,30 @@ Nam sapien mauris, hendrerit ac dictum vitae, gravida at nisi.Duis vitae urna ip
             TouchPoint pos = e.GetTouchPoint(vertScrollPos);
             // The touch point is measured relative to the scroll bar, not the editor, so its Y is
             // negative while the finger is above the scroll bar's top edge. The branches below
-            // depend on that sign.
+            // test that sign, and both step the same way for the same finger direction.
             if (prevPos == double.MinValue)
             {
-                // On the very first touch move there is no earlier point to compare with. The
-                // position is only recorded, and no scrolling happens.
+                // On the first touch move of a gesture there is no earlier point to compare
+                // with. The position is only recorded, and no scrolling happens.
                 prevPos = pos.Position.Y;
             }
             else
             {
                 // Both branches move the scroll bar by exactly one SmallChange per TouchMove
-                // event, however far the finger travelled. The finger's speed changes only how
-                // often a step happens, not its size. The two branches map the same finger
-                // direction to opposite scroll directions, depending on which side of the scroll
-                // bar's top edge the point is on.
+                // event with vertical movement, however far the finger travelled. The finger's
+                // speed changes only how often a step happens, not its size. Moving up raises
+                // Value and moving down lowers it, on either side of the scroll bar's top edge.
                 if (pos.Position.Y < 0)
                 {
-                    // Above the top edge (Y < 0), moving down raises Value. For example, prevPos
-                    // -20 and a new Y of -8 gives +SmallChange. An equal Y falls to the else
-                    // branch and lowers Value.
-                    if (pos.Position.Y > prevPos)
+                    // Above the top edge (Y < 0), moving up raises Value. For example, prevPos
+                    // -8 and a new Y of -20 gives +SmallChange. An equal Y changes nothing.
+                    if (pos.Position.Y < prevPos)
                     {
                         // One step forward in the scroll range. The editor follows the bar because
                         // it reads the bar's Value.
                         vertScrollPos.Value += vertScrollPos.SmallChange;
                     }
-                    else
+                    else if (pos.Position.Y > prevPos)
                     {
                         // Value is a RangeBase property whose coercion keeps it within Minimum and
                         // Maximum. Repeated steps therefore stop at either end instead of
@@ -162,17 +169,17 @@ Nam sapien mauris, hendrerit ac dictum vitae, gravida at nisi.Duis vitae urna ip
                     // gives +SmallChange.
                     if (pos.Position.Y > prevPos)
                         vertScrollPos.Value -= vertScrollPos.SmallChange;
-                    else
+                    else if (pos.Position.Y < prevPos)
                     {
-                        // This branch also runs when Y equals prevPos, so a touch that reports no
-                        // vertical movement still scrolls one step.
+                        // Neither branch runs when Y equals prevPos, so a touch that reports no
+                        // vertical movement does not scroll.
                         vertScrollPos.Value += vertScrollPos.SmallChange;
                     }
                 }
             }
             // The last seen Y is always stored, on every path. Each event is compared with the one
-            // just before it, not with where the gesture started. prevPos is never set back to
-            // double.MinValue, so a new gesture is compared with the last point of the one before.
+            // just before it, not with where the gesture started. Xrte1_PreviewTouchDown sets
+            // prevPos back to double.MinValue, so a new gesture starts afresh.
             prevPos = pos.Position.Y;
         }
     }
