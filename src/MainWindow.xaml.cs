@@ -125,10 +125,10 @@ Nam sapien mauris, hendrerit ac dictum vitae, gravida at nisi.Duis vitae urna ip
             // The editor's scroll bar is found by searching its visual tree on every touch move.
             // The result is not kept, so a rebuilt template is picked up the next time. If the
             // element found is not a ScrollBar, the "as" cast yields null.
-            ScrollBar vertScrollPos = Infragistics.Windows.Utilities.GetDescendantFromType(xrte1, typeof(ScrollBar), true) as ScrollBar;
+            ScrollBar verticalScrollBar = Infragistics.Windows.Utilities.GetDescendantFromType(xrte1, typeof(ScrollBar), true) as ScrollBar;
             // Taking the touch point relative to the scroll bar ties the sign test below to the
             // bar's position inside the editor.
-            TouchPoint pos = e.GetTouchPoint(vertScrollPos);
+            TouchPoint pos = e.GetTouchPoint(verticalScrollBar);
             // The touch point is measured relative to the scroll bar, not the editor, so its Y is
             // negative while the finger is above the scroll bar's top edge. The branches below
             // test that sign, and both step the same way for the same finger direction.
@@ -152,14 +152,14 @@ Nam sapien mauris, hendrerit ac dictum vitae, gravida at nisi.Duis vitae urna ip
                     {
                         // One step forward in the scroll range. The editor follows the bar because
                         // it reads the bar's Value.
-                        vertScrollPos.Value += vertScrollPos.SmallChange;
+                        verticalScrollBar.Value += verticalScrollBar.SmallChange;
                     }
                     else if (pos.Position.Y > prevPos)
                     {
                         // Value is a RangeBase property whose coercion keeps it within Minimum and
                         // Maximum. Repeated steps therefore stop at either end instead of
                         // overshooting.
-                        vertScrollPos.Value -= vertScrollPos.SmallChange;
+                        verticalScrollBar.Value -= verticalScrollBar.SmallChange;
                     }
                 }
                 else
@@ -168,12 +168,12 @@ Nam sapien mauris, hendrerit ac dictum vitae, gravida at nisi.Duis vitae urna ip
                     // prevPos 40 and a new Y of 52 gives one step of -SmallChange. A new Y of 30
                     // gives +SmallChange.
                     if (pos.Position.Y > prevPos)
-                        vertScrollPos.Value -= vertScrollPos.SmallChange;
+                        verticalScrollBar.Value -= verticalScrollBar.SmallChange;
                     else if (pos.Position.Y < prevPos)
                     {
                         // Neither branch runs when Y equals prevPos, so a touch that reports no
                         // vertical movement does not scroll.
-                        vertScrollPos.Value += vertScrollPos.SmallChange;
+                        verticalScrollBar.Value += verticalScrollBar.SmallChange;
                     }
                 }
             }
