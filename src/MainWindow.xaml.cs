@@ -33,7 +33,7 @@ namespace XRTE_scroll_on_touch
             xrte1.Document = xrteDoc;
             // A single paragraph node holds all of the text. The line breaks inside the string are
             // passed to SetText as they are, not split into separate paragraph nodes.
-            ParagraphNode xrteBody = new ParagraphNode();
+            ParagraphNode xrteParagraph = new ParagraphNode();
             // A verbatim string keeps its line breaks and leading blank lines exactly as written.
             // The text must be long enough to overflow the window's 450 pixel height, or there is
             // nothing to scroll.
@@ -93,10 +93,10 @@ Nullam pharetra augue lacinia justo ullamcorper ullamcorper.Mauris eget mauris r
 
 Nam sapien mauris, hendrerit ac dictum vitae, gravida at nisi.Duis vitae urna ipsum.Fusce vulputate, lectus ut sollicitudin rutrum, leo diam feugiat dui, in consectetur diam odio ac purus.Fusce vitae leo at quam semper eleifend eu et ante.Nulla facilisi.Nulla sagittis mi porta tempus cursus.Morbi iaculis viverra justo sodales posuere.Etiam porttitor ex sit amet diam eleifend, non placerat nunc venenatis.Duis vestibulum nulla nisi, vulputate mattis ligula gravida ut. ";
             // The text is set before the paragraph is attached to the document body.
-            xrteBody.SetText(bodyText);
+            xrteParagraph.SetText(bodyText);
             // Appending to the body's child nodes places the paragraph after anything the new
             // document already holds there.
-            xrteDoc.RootNode.Body.ChildNodes.Add(xrteBody);
+            xrteDoc.RootNode.Body.ChildNodes.Add(xrteParagraph);
         }
 
         /// <summary>
